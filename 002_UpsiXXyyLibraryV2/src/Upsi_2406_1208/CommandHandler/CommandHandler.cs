@@ -225,7 +225,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 					break;
 				default:
 					sender.Error = Errors.INVALID;
-					break;
+					return;
 			}
 
 			sender.Error = Errors.OK;
@@ -369,6 +369,9 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 						dataObjects.EEPromBatteryData.LoadFromByteArray(dataAvailable);
 					}
 					break;
+				case UpsServiceCommands.CMD_UPS_GET_MODBUS_INSTALLED:
+					dataObjects.DeviceInformation.ComModulId = dataAvailable[0];
+					break;
 				case UpsServiceCommands.CMD_UPS_SET_USB_STRINGS:
 				default:
 					break;
@@ -502,7 +505,9 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_SERIALNUMBER);
 			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_HW_VERSION);
 			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_MANUFACTURER);
-			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_PRODUCTNAME);
+			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_DEVICENAME);
+			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_FIRMWARE);
+			Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex, (byte)UpsCommands.CMD_UPS_GET_BATTERY_NAME);
 		}
 
 		/// <summary>
@@ -623,8 +628,9 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 		#region RoundRobin
 
 		/// <summary>
-		/// Intervals outside 500 to 10000 ms are silently ignored, and nothing starts. Only the 4
-		/// ms command timer is started here. The interval timer only gets its handler.
+		/// Intervals outside 500 to 10000 ms are silently ignored, and nothing starts. The 4 ms
+		/// command timer sends one pass; at its end the interval timer pauses for the interval
+		/// and then starts the next pass.
 		/// </summary>
 		public void StartRoundRobin(double intervall)
 		{
@@ -649,8 +655,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 				return;
 			}
 
-			// Each Start adds the Elapsed handlers again. Because of that, repeated starts after
-			// StopRoundRobin make each tick run them several times.
+			// StopRoundRobin removes these handlers again, so each start adds them once.
 			commandSendIntervall.AutoReset = false;
 			commandSendIntervall.Elapsed += CommandSendIntervall_Elapsed;
 
@@ -702,16 +707,18 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			if (RoundRobinIntervall != null)
 			{
 				RoundRobinIntervall.Stop();
-				// Only the HID handler is detached. The handlers added by StartRoundRobin stay
-				// attached.
+				// Every handler either start added is detached.
 				RoundRobinIntervall.Elapsed -= Timer_Elapsed_SendCmd_Prio_1;
+				RoundRobinIntervall.Elapsed -= RoundRobinIntervall_Elapsed;
 			}
+			commandSendIntervall.Elapsed -= CommandSendIntervall_Elapsed;
 			CommandRoundRobinDeviceIndex = UpsCmdDeviceIndex.Cmd_StartOfList;
 		}
 
 		/// <summary>
 		/// AutoReset is false, and the timer is restarted only after the send. This keeps ticks
-		/// from overlapping if a send takes longer than 4 ms.
+		/// from overlapping if a send takes longer than 4 ms. When the pass has reached the end
+		/// of the list, the interval timer is started instead.
 		/// </summary>
 		private void CommandSendIntervall_Elapsed(object sender, ElapsedEventArgs e)
 		{
@@ -723,6 +730,11 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			}
 
 			DoRoundRobin();
+			if (CommandRoundRobinDeviceIndex == UpsCmdDeviceIndex.Cmd_EndOfList)
+			{
+				RoundRobinIntervall.Start();
+				return;
+			}
 			timer.Start();
 		}
 

@@ -19,7 +19,12 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
         UPS_PARA_RELAY_EVENT                    = 0x09,
         UPS_PARA_RS232_STATIC                   = 0x0A,
         UPS_PARA_POWER_OFF_UPS_SOC              = 0x0B,
-        UPS_PARA_SIZE_OF_LIST                   = 0x0C,
+        UPS_PARA_USB_PROTOCOL_MODE              = 0x0C,
+        UPS_PARA_USART_BAUDRATE                 = 0x0D,
+        UPS_PARA_MODBUS_ADDRESS                 = 0x0E,
+        UPS_PARA_MODBUS_TERMINATION             = 0x0F,
+        UPS_PARA_MODBUS_BYTE_ORDER              = 0x10,
+        UPS_PARA_SIZE_OF_LIST                   = 0x11,
     }
 
 

@@ -18,9 +18,14 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
         public UpsParameterObj Relay_Event;
         public UpsParameterObj RS232_StaticSignal;
         public UpsParameterObj PowerOff_SOC;
+        public UpsParameterObj USB_ProtocolMode;
+        public UpsParameterObj USART_Baudrate;
+        public UpsParameterObj MODBUS_Address;
+        public UpsParameterObj MODBUS_Termination;
+        public UpsParameterObj MODBUS_Byte_Order;
 
-        // Store binary data
-        UpsParameterStruct[] parameterStruct = new UpsParameterStruct[12];
+        // Store binary data, one slot per id of the list
+        UpsParameterStruct[] parameterStruct = new UpsParameterStruct[(int)UpsParametersId.UPS_PARA_SIZE_OF_LIST];
 
         public UpsParameters()
         {
@@ -35,12 +40,17 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
             Relay_Event = new UpsParameterObj();
             RS232_StaticSignal = new UpsParameterObj();
             PowerOff_SOC = new UpsParameterObj();
+            USB_ProtocolMode = new UpsParameterObj();
+            USART_Baudrate = new UpsParameterObj();
+            MODBUS_Address = new UpsParameterObj();
+            MODBUS_Termination = new UpsParameterObj();
+            MODBUS_Byte_Order = new UpsParameterObj();
         }
 
         /// <summary>
         /// Parses consecutive fixed-size records, one per UpsParameterStruct, and then copies them
-        /// into the named fields. Parsing stops after 12 records, and any bytes beyond that are
-        /// ignored. For example, with 10-byte records a 40-byte buffer fills slots 0 to 3.
+        /// into the named fields. Parsing stops after UPS_PARA_SIZE_OF_LIST records (17), and any
+        /// bytes beyond that are ignored. For example, with 10-byte records a 40-byte buffer fills slots 0 to 3.
         /// </summary>
         public void WriteBinaryListToStruct(byte[] data)
         {
@@ -55,8 +65,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
             // Convert read binary data to corresponded structs and store it into a struct 
             while (dataPos < data.Length)
             {
-                // Never write past the fixed 12-slot array, even when the device sends more
-                // records.
+                // Never write past the fixed slot array, even when the device sends more records.
                 if (parameterStructPos == parameterStruct.Length)
                     break;
 
@@ -76,7 +85,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
         }
 
         /// <summary>
-        /// Walks all 12 slots. Slots the last read did not fill still hold their earlier or default
+        /// Walks all slots. Slots the last read did not fill still hold their earlier or default
         /// contents and are applied again.
         /// </summary>
         public void WriteParameterStructToFields()
@@ -136,11 +145,28 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
                 case UpsParametersId.UPS_PARA_RELAY_EVENT:
                     SetParameterObject(Relay_Event, data);
                     break;
+                case UpsParametersId.UPS_PARA_RS232_STATIC:
+                    SetParameterObject(RS232_StaticSignal, data);
+                    break;
                 case UpsParametersId.UPS_PARA_POWER_OFF_UPS_SOC:
                     SetParameterObject(PowerOff_SOC, data);
                     break;
+                case UpsParametersId.UPS_PARA_USB_PROTOCOL_MODE:
+                    SetParameterObject(USB_ProtocolMode, data);
+                    break;
+                case UpsParametersId.UPS_PARA_USART_BAUDRATE:
+                    SetParameterObject(USART_Baudrate, data);
+                    break;
+                case UpsParametersId.UPS_PARA_MODBUS_ADDRESS:
+                    SetParameterObject(MODBUS_Address, data);
+                    break;
+                case UpsParametersId.UPS_PARA_MODBUS_TERMINATION:
+                    SetParameterObject(MODBUS_Termination, data);
+                    break;
+                case UpsParametersId.UPS_PARA_MODBUS_BYTE_ORDER:
+                    SetParameterObject(MODBUS_Byte_Order, data);
+                    break;
                 case UpsParametersId.UPS_PARA_DUMMY_NOT_USE:
-                case UpsParametersId.UPS_PARA_RS232_STATIC:
                 case UpsParametersId.UPS_PARA_SIZE_OF_LIST:
                 default:
                     break;
