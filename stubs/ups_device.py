@@ -23,6 +23,7 @@ IDX_UPS, IDX_ADC, IDX_LTC, IDX_SBS, IDX_SERVICE, IDX_PARAM = 1, 2, 3, 4, 6, 7
 # nominal voltage (mV) and capacity (mAh), temperature measurements, their sum (degC),
 # operating time (s), state of health (%).
 RECORD = struct.Struct('<16s16s8sHHHIiIB')
+EEPROM_I2C = 0x50
 
 # id: (min, max, standard value, enabled)
 PARAMETERS = {
@@ -118,8 +119,11 @@ class Ups:
             self.set(switches[cmd], on)
             wire = getattr(self, switches[cmd])
             return bytes([int(not wire) if cmd == 0x14 else int(wire)])
-        if cmd == 0x26 or (cmd == 0x24 and len(data) == 3):
+        if cmd == 0x26:
             return self.record
+        if cmd == 0x24 and len(data) == 3:
+            # The EEPROM answers at I2C address 0x50; any other address gets status 3.
+            return self.record if data[0] == EEPROM_I2C else bytes([3])
         if cmd == 0x25:
             if len(data) != RECORD.size:
                 log('EEPROM write refused: %d bytes' % len(data))
