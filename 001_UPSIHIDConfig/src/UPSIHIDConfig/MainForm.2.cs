@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Threading;
-using UpsGen2Lib;
-using UPSInterfaceLibrary;
-using UpsGen2Lib.Upsi_2406_1208.DataObjects.UpsParameter;
+using UpsiXXyyLibraryV2;
+using UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects;
+using UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter;
 using System.Reflection;
 
 namespace UPSIHIDConfig
@@ -65,7 +65,7 @@ namespace UPSIHIDConfig
         System.Windows.Forms.Timer Timer_ServiceTab = new System.Windows.Forms.Timer();
         System.Windows.Forms.Timer TimerSwitchTabDelay = new System.Windows.Forms.Timer();
 
-        UpsGen2Lib.Upsi_2406_1208.Upsi_2406_1208 upsObjects = new UpsGen2Lib.Upsi_2406_1208.Upsi_2406_1208();
+        UpsiXXyyLibraryV2.Upsi_2406_1208.Upsi_2406_1208 upsObjects = new UpsiXXyyLibraryV2.Upsi_2406_1208.Upsi_2406_1208();
 
         List<UpsParameterTransferStruct> paraList = new List<UpsParameterTransferStruct>();
         bool firstParameterSetLoad = true;
@@ -130,38 +130,41 @@ namespace UPSIHIDConfig
         private void Controls_BindProperties()
         {
             Binding b;
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.InputVoltage), false, DataSourceUpdateMode.OnPropertyChanged);
+            // Bindings that only display a value never write the shown text back to the source:
+            // formatted texts such as "24.00" or "n. a." would not parse back, and Mono's Binding
+            // pulls every change of a control's text.
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.InputVoltage), false, DataSourceUpdateMode.Never);
             b.Format += new ConvertEventHandler(Conv_MilliToDecimal);
             this.lblInputVoltageValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.OutputVoltage), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.OutputVoltage), false, DataSourceUpdateMode.Never);
             b.Format += new ConvertEventHandler(Conv_MilliToDecimal);
             this.lblOutputVoltageValue.DataBindings.Add(b);
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.OutputCurrent), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.OutputCurrent), false, DataSourceUpdateMode.Never);
             b.Format += new ConvertEventHandler(Conv_MilliToDecimal);
             this.lblOutputCurrentValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryTime2Discharge), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryTime2Discharge), false, DataSourceUpdateMode.Never);
             // Conv_SignOut runs before Conv_BatteryTime. Format handlers run in the order they are
             // attached, and each works on the value the previous one left.
             b.Format += new ConvertEventHandler(Conv_SignOut);
             b.Format += new ConvertEventHandler(Conv_BatteryTime);
             this.labelRuntimeEmptyValue.DataBindings.Add(b);
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryTime2Charge), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryTime2Charge), false, DataSourceUpdateMode.Never);
             b.Format += new ConvertEventHandler(Conv_SignOut);
             b.Format += new ConvertEventHandler(Conv_BatteryTime);
             this.labelRuntimeFullValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryVoltage), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryVoltage), false, DataSourceUpdateMode.Never);
             b.Format += new ConvertEventHandler(Conv_MilliToDecimal);
             this.labelBattVoltageValue.DataBindings.Add(b);
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryCurrent), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryCurrent), false, DataSourceUpdateMode.Never);
             b.Format += new ConvertEventHandler(Conv_MilliToDecimal);
             this.labelBattCurrentValue.DataBindings.Add(b);
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatterySoc), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatterySoc), false, DataSourceUpdateMode.Never);
             this.labelSocValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryTemperature), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryTemperature), false, DataSourceUpdateMode.Never);
             this.labelBatteryTemperatureValue.DataBindings.Add(b);
             b.Format += (sender, cevent) =>
             {
@@ -227,29 +230,29 @@ namespace UPSIHIDConfig
             this.nupLoadsensorValue.DataBindings.Add(new Binding("Maximum", this.upsObjects.UpsiDataObj.UpsParamter.Load_Sensor, "Max", false, DataSourceUpdateMode.OnPropertyChanged));
             this.chkLoadSensorEnable.DataBindings.Add(new Binding("Checked", this.upsObjects.UpsiDataObj.UpsParamter.Load_Sensor, "IsEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.BatteryName), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.BatteryName), false, DataSourceUpdateMode.Never);
             this.labelBatteryNameValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.SerialNumber), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.SerialNumber), false, DataSourceUpdateMode.Never);
             this.labelBatterySerialNumberValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.TypeOfBattery), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.TypeOfBattery), false, DataSourceUpdateMode.Never);
             this.labelBatteryChemistryValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.Version_Data), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryInfoView, nameof(BatteryFlashInformationView.Version_Data), false, DataSourceUpdateMode.Never);
             this.labelBatteryVersionNumberValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryLimitValuesView, nameof(BatteryLimitValuesView.NominalVoltage), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryLimitValuesView, nameof(BatteryLimitValuesView.NominalVoltage), false, DataSourceUpdateMode.Never);
             this.labelBatteryNominalVoltageValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryLimitValuesView, nameof(BatteryLimitValuesView.NominalCapacity), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryLimitValuesView, nameof(BatteryLimitValuesView.NominalCapacity), false, DataSourceUpdateMode.Never);
             this.labelBatteryNominalCapacityValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryCycles), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.BatteryCycles), false, DataSourceUpdateMode.Never);
             this.labelBatteryNumOfCyclesValue.DataBindings.Add(b);
             b.Format += new ConvertEventHandler(Conv_NotAvailible);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryCountersView, nameof(BatteryCountersStructView.NumOfTempMeasurements), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryCountersView, nameof(BatteryCountersStructView.NumOfTempMeasurements), false, DataSourceUpdateMode.Never);
             this.labelBatteryAverageTemperatureValue.DataBindings.Add(b);
             b.Format += (sender, cevent) =>
             {
@@ -279,7 +282,7 @@ namespace UPSIHIDConfig
                 return;
             };
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryCountersView, nameof(BatteryCountersStructView.OperatingTimeInSeconds), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryCountersView, nameof(BatteryCountersStructView.OperatingTimeInSeconds), false, DataSourceUpdateMode.Never);
             this.labelBatteryOperatingTimeValue.DataBindings.Add(b);
             b.Format += (sender, cevent) =>
             {
@@ -290,20 +293,20 @@ namespace UPSIHIDConfig
                 // hh:mm. Under one day it shows hh:mm:ss.
                 if (ts.TotalDays > 364)
                     cevent.Value = string.Format("{0:D}Y {1:D}D, {2:D2}:{3:D2} ", (uint)ts.TotalDays / 365, (uint)ts.TotalDays % 365, ts.Hours, ts.Minutes);
-                else if (ts.TotalDays > 0)
+                else if (ts.TotalDays >= 1)
                     cevent.Value = string.Format("{0:D} Days, {1:D2}:{2:D2} ", (uint)ts.TotalDays, ts.Hours, ts.Minutes);
                 else
                     cevent.Value = string.Format("{0:D2}:{1:D2}:{2:D2}", ts.Hours, ts.Minutes, ts.Seconds);
                 return;
             };
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryCountersView, nameof(BatteryCountersStructView.SoH), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.EEPromBatteryData.BatteryCountersView, nameof(BatteryCountersStructView.SoH), false, DataSourceUpdateMode.Never);
             this.labelBatterySohValue.DataBindings.Add(b);
 
 
             // Interface
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.ComModulId), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.ComModulId), false, DataSourceUpdateMode.Never);
             this.labelInterfaceInstalledModule.DataBindings.Add(b);
             b.Format += new ConvertEventHandler((sender, cevent) =>
             {
@@ -334,15 +337,15 @@ namespace UPSIHIDConfig
             b = new Binding(nameof(ComboBox.SelectedIndex), this.upsObjects.UpsiDataObj.UpsParamter.USART_Baudrate, "Value", false, DataSourceUpdateMode.OnPropertyChanged);
             this.cbInterfaceBaudrateValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(CheckBox.Checked), this.upsObjects.UpsiDataObj.UpsParamter.MODBUS_Termination, nameof(ModBusTermination.isEnabled), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(CheckBox.Checked), this.upsObjects.UpsiDataObj.UpsParamter.MODBUS_Termination, nameof(UpsParameterObj.IsEnabled), false, DataSourceUpdateMode.OnPropertyChanged);
             this.checkBoxInterface120OhmValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(CheckBox.Checked), this.upsObjects.UpsiDataObj.UpsParamter.USB_ProtocolMode, nameof(CheckedDisableEnableUpsParameterStruct.isEnabled), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(CheckBox.Checked), this.upsObjects.UpsiDataObj.UpsParamter.USB_ProtocolMode, nameof(UpsParameterObj.IsEnabled), false, DataSourceUpdateMode.OnPropertyChanged);
             this.checkBoxInterfaceUsbMbProtocolValue.DataBindings.Add(b);
 
             // Minimum and Maximum are bound before Value. NumericUpDown rejects a Value outside
             // its current range, so Value is added last.
-            b = new Binding(nameof(NumericUpDown.Value), this.upsObjects.UpsiDataObj.UpsParamter.MODBUS_Address, nameof(ModBusAddress.Value), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(NumericUpDown.Value), this.upsObjects.UpsiDataObj.UpsParamter.MODBUS_Address, nameof(UpsParameterObj.Value), false, DataSourceUpdateMode.OnPropertyChanged);
             this.npInterfaceDeviceAddressValue.DataBindings.Add(new Binding("Minimum", this.upsObjects.UpsiDataObj.UpsParamter.MODBUS_Address, "Min", false, DataSourceUpdateMode.OnPropertyChanged));
             this.npInterfaceDeviceAddressValue.DataBindings.Add(new Binding("Maximum", this.upsObjects.UpsiDataObj.UpsParamter.MODBUS_Address, "Max", false, DataSourceUpdateMode.OnPropertyChanged));
             this.npInterfaceDeviceAddressValue.DataBindings.Add(b);
@@ -355,22 +358,22 @@ namespace UPSIHIDConfig
 
             // Device Informations
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.ProductName), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.ProductName), false, DataSourceUpdateMode.Never);
             this.labelDeviceNameValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.SerialNumber), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.SerialNumber), false, DataSourceUpdateMode.Never);
             this.labelSerialNumberValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.FirmwareVersion), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.FirmwareVersion), false, DataSourceUpdateMode.Never);
             this.lblFirmwareVersion.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.HwVersion), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.HwVersion), false, DataSourceUpdateMode.Never);
             this.labelHwVersionValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.SerialPort), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.SerialPort), false, DataSourceUpdateMode.Never);
             this.labelPortNameValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.CpuTemperature), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.CpuTemperature), false, DataSourceUpdateMode.Never);
             b.Format += (o, cevent) =>
             {
                 if (cevent.DesiredType != typeof(string)) return;
@@ -381,7 +384,7 @@ namespace UPSIHIDConfig
 
             this.labelCpuCoreValue.DataBindings.Add(b);
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.SwNodeTemperature), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.SwNodeTemperature), false, DataSourceUpdateMode.Never);
             b.Format += (o, cevent) =>
             {
                 if (cevent.DesiredType != typeof(string)) return;
@@ -401,7 +404,7 @@ namespace UPSIHIDConfig
             this.labelSwNodeTemperatureValue.DataBindings.Add(b);
 
             // Service Tab
-            b = new Binding(nameof(Button.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.IsOutputEnabled), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Button.Text), this.upsObjects.UpsiDataObj.UpsService, nameof(UpsServiceStruct.UpsOutputEnable), false, DataSourceUpdateMode.Never);
             b.Format += (o, cevent) =>
             {
                 if (cevent.DesiredType != typeof(string)) return;
@@ -422,7 +425,7 @@ namespace UPSIHIDConfig
             };
             this.btn_SetOutput.DataBindings.Add(b);
 
-            b = new Binding(nameof(Button.Text), this.upsObjects.UpsiDataObj.UpsService, nameof(UpsServiceStruct.BatteryA_SystemPresent), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Button.Text), this.upsObjects.UpsiDataObj.UpsService, nameof(UpsServiceStruct.BatteryA_SystemPresent), false, DataSourceUpdateMode.Never);
             b.Format += (o, cevent) =>
             {
                 if (cevent.DesiredType != typeof(string)) return;
@@ -444,15 +447,15 @@ namespace UPSIHIDConfig
 
             // end Service Tab
 
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.UpsErrorString), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.UpsErrorString), false, DataSourceUpdateMode.Never);
             this.lblStatusMessage.DataBindings.Add(b);
 
             // Feet
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.ProductName), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.ProductName), false, DataSourceUpdateMode.Never);
             this.labelFeetDev.DataBindings.Add(b);
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.FirmwareVersion), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.FirmwareVersion), false, DataSourceUpdateMode.Never);
             this.labelFeetFw.DataBindings.Add(b);
-            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.HwVersion), false, DataSourceUpdateMode.OnPropertyChanged);
+            b = new Binding(nameof(Label.Text), this.upsObjects.UpsiDataObj.DeviceInformation, nameof(UpsDeviceInformation.HwVersion), false, DataSourceUpdateMode.Never);
             this.labelFeetHw.DataBindings.Add(b);
         }
     }

@@ -7,12 +7,12 @@ using System.Drawing;
 using UPSIHIDConfig;
 using UPSIHIDConfig.Controls;
 
-using UpsGen2Lib;
-using UpsGen2Lib.Upsi_2406_1208;
+using UpsiXXyyLibraryV2;
+using UpsiXXyyLibraryV2.Upsi_2406_1208;
 using BatteryProgrammer;
 
-using UpsGen2Lib.Upsi_2406_1208.DataObjects.UpsParameter;
-using UpsGen2Lib.Upsi_2406_1208.CommandHandler;
+using UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter;
+using UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler;
 
 namespace UPSIHIDConfig
 {
@@ -132,7 +132,7 @@ namespace UPSIHIDConfig
             tmpUpsPara.Id = paraObj.Id;
             tmpUpsPara.isEnabled = paraObj.IsEnabled;
             tmpUpsPara.Value = paraObj.Value;
-            upsObjects.cmdHandler.CMD_Set_SingleParamter(tmpUpsPara);
+            upsObjects.cmdHandler.Send_SetParamter(tmpUpsPara);
         }
         /// <summary>
         /// The tab text selects the group of parameters to send; any other tab sends nothing but
@@ -458,50 +458,25 @@ namespace UPSIHIDConfig
                 switch (e.TabPage.Text.ToUpperInvariant())
                 {
                     case "UPS":
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Need_Cap_On_Start);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Relay_Event);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Battery_Low_Threshold);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Restart_Delay);
+                        this.upsObjects.cmdHandler.Send_GetUpsParameters();
                         break;
                     case "SHUTDOWN":
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Shutdown_Delay);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Shutdown_SOC);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.PowerOff_SOC);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.PowerOff_Delay);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.Load_Sensor);
+                        this.upsObjects.cmdHandler.Send_GetUpsParameters();
                         break;
                     case "BATTERY":
-                        this.upsObjects.cmdHandler.CMD_Get_BatteryDataFromUPS();
+                        this.upsObjects.cmdHandler.SendCmd_ReadBatteryDataFromEEPROM();
                         break;
                     case "INTERFACE":
                         // The installed interface module is queried before the interface
                         // parameters so the module label can enable the matching panels.
                         this.upsObjects.cmdHandler.
-                           CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Self,
-                            ComProtocolCodesToUps_R2.GetModbusInstalled);//0x27
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.USB_ProtocolMode);
-                        this.upsObjects.cmdHandler.
-                        CMD_Get_SingleParameter(UpsParametersID_R2.USART_Baudrate);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.MODBUS_Address);
-                        this.upsObjects.cmdHandler.
-                            CMD_Get_SingleParameter(UpsParametersID_R2.MODBUS_Termination);
-                        this.upsObjects.cmdHandler.
-                        CMD_Get_SingleParameter(UpsParametersID_R2.MODBUS_Byte_Order);
+                           Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsService,
+                            (byte)UpsServiceCommands.CMD_UPS_GET_MODBUS_INSTALLED);//0x27
+                        this.upsObjects.cmdHandler.Send_GetUpsParameters();
 
                         break;
                     case "INFO":
-                        this.upsObjects.cmdHandler.CMD_Get_MainDeviceÌnformation();
+                        this.upsObjects.cmdHandler.Send_GetDeviceInformations();
                         break;              
                     default:
                         break;
@@ -572,7 +547,7 @@ namespace UPSIHIDConfig
 
         private void btnResetParameter_Click(object sender, EventArgs e)
         {
-            this.upsObjects.cmdHandler.CMD_Set_StandardParameterValues();
+            this.upsObjects.cmdHandler.Send_SetStandardParameter();
             // After resetting to the standard values, the save button stays hidden for the timer's
             // interval while the device values arrive.
             this.TimerSwitchTabDelay.Start();
@@ -627,51 +602,51 @@ namespace UPSIHIDConfig
                     case "btn_SetOutput":
                         if(btnSender.Text.Contains("Disable"))
                         {
-                            this.upsObjects.cmdHandler.CMD_Set_UpsOutput(false);
+                            this.upsObjects.cmdHandler.SendUpsOutput_Cmd(false);
                         }
                         else
                         {
-                            this.upsObjects.cmdHandler.CMD_Set_UpsOutput(true);
+                            this.upsObjects.cmdHandler.SendUpsOutput_Cmd(true);
 
                         }
                         break;
                     case "btn_SetBatteryPresent":
                         if(btnSender.Text.Contains("Disable"))
                         {
-                            this.upsObjects.cmdHandler.CMD_Set_BatteryPresent(false);
+                            this.upsObjects.cmdHandler.SendBatteryA_Cmd(false);
                         }
                         else
                         {
-                            this.upsObjects.cmdHandler.CMD_Set_BatteryPresent(true);
+                            this.upsObjects.cmdHandler.SendBatteryA_Cmd(true);
                         }
                         break;
                     case "btn_ResetAdcOffset":
                         this.upsObjects.cmdHandler.
-                            CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Self,
-                            ComProtocolCodesToUps_R2.Clr_Adc_Offset);
+                            Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsService,
+                            (byte)UpsServiceCommands.CMD_UPS_CLR_ADC_OFFSET);
                         this.upsObjects.cmdHandler.
-                           CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Self,
-                           ComProtocolCodesToUps_R2.Restart_System);
+                           Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsService,
+                           (byte)UpsServiceCommands.CMD_UPS_RESTART_SYSTEM);
                         break;
                     case "btn_SetSocVoltage":
                         this.upsObjects.cmdHandler.
-                            CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Self,
-                            ComProtocolCodesToUps_R2.Read_SOC_Now);
+                            Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsService,
+                            (byte)UpsServiceCommands.CMD_UPS_READ_SOC_NOW);
                         break;
                     case "btn_GoIntoIsp":
                         this.upsObjects.cmdHandler.
-                            CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Self,
-                            ComProtocolCodesToUps_R2.SetToBootLoaderMode);
+                            Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsService,
+                            (byte)UpsServiceCommands.CMD_UPS_FW_UPDATE);
                         break;
                     case "btn_RestartSystem":
                         this.upsObjects.cmdHandler.
-                           CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Self,
-                           ComProtocolCodesToUps_R2.Restart_System);
+                           Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsService,
+                           (byte)UpsServiceCommands.CMD_UPS_RESTART_SYSTEM);
                         break;
                     case "btn_PowerOff":
                         this.upsObjects.cmdHandler.
-                          CMD_Send_CommandToUps(UpsCmdDeviceIndex.UPSI_CmdDevIdx_Ups,
-                          ComProtocolCodesToUps_R2.PowerOff);
+                          Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_UpsIndex,
+                          (byte)UpsCommands.CMD_UPS_SET_POWER_OFF);
                         break;
                 }
             }
@@ -703,7 +678,7 @@ namespace UPSIHIDConfig
         /// </summary>
         private void FirmwareVersionDifferences()
         {
-            UpsGen2Lib.Version tmpFwVersion = upsObjects.UpsiDataObj.DeviceInformation.VersionFW;
+            UpsiXXyyLibraryV2.Version tmpFwVersion = upsObjects.UpsiDataObj.DeviceInformation.VersionFW;
 
             this.comboBoxRelayEvent.Items.Clear();
             // The list is cleared and refilled on each call, so repeated version changes never
@@ -717,9 +692,9 @@ namespace UPSIHIDConfig
                                             "Battery Defect & Low - NC"});
 
 
-            // Plain UPSI-1208 and UPSI-2406 without "R2": a 1208R2 also contains "UPSI-1208" and
-            // so takes this branch, not the R2 one below.
-            if (this.upsObjects.UpsiDataObj.DeviceInformation.ProductName.Contains("UPSI-1208") ||
+            // Plain UPSI-1208 and UPSI-2406 without "R2"; the R2 models take the branch below.
+            if ((this.upsObjects.UpsiDataObj.DeviceInformation.ProductName.Contains("UPSI-1208") &&
+                    !(this.upsObjects.UpsiDataObj.DeviceInformation.ProductName.Contains("R2"))) ||
                 (this.upsObjects.UpsiDataObj.DeviceInformation.ProductName.Contains("UPSI-2406") &&
                     !(this.upsObjects.UpsiDataObj.DeviceInformation.ProductName.Contains("R2"))))
             {

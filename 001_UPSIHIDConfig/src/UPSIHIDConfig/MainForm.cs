@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using UPSIHIDConfig.Controls;
-using UpsGen2Lib;
-using UpsGen2Lib.Upsi_2406_1208;
+using UpsiXXyyLibraryV2;
+using UpsiXXyyLibraryV2.Upsi_2406_1208;
 
 namespace UPSIHIDConfig
 {
@@ -94,6 +94,7 @@ namespace UPSIHIDConfig
 		private Label labelBatteryTemperatureValue;
 		private Label labelBatteryTemperatureUnit;
 		private TabPage tabPage_Service;
+		private TabPage tabPage_Info;
 		private FlowLayoutPanel flowLayoutPanel1;
 		private Label label1;
 		private Button btn_SetOutput;

@@ -55,6 +55,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects
     /// bound controls show the new record.
     /// </summary>
     [Serializable]
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     public abstract class BatteryRecordView<T> : AbstractNotifyPropertyChanged where T : struct
     {
         protected T data;
