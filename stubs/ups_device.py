@@ -103,11 +103,6 @@ class Ups:
         if cmd == 0x23:
             self.set('error_code', 25)
             return bytes([0])
-        if cmd == 0x7A:
-            for pid, (_, _, std, en) in PARAMETERS.items():
-                self.params[pid] = [std, en]
-            log('state: parameters reset to their standard values')
-            return bytes([0])
         return None
 
     def service(self, cmd, data):
@@ -160,6 +155,17 @@ class Ups:
         return None
 
     def answer(self, index, cmd, data):
+        """The reply as (index, command, data), or None."""
+        if index == IDX_UPS and cmd == 0x7A:
+            for pid, (_, _, std, en) in PARAMETERS.items():
+                self.params[pid] = [std, en]
+            log('state: parameters reset to their standard values')
+            # The new values are sent at once, as the parameter list.
+            return IDX_PARAM, 0, self.parameters(0, b'')
+        reply = self.reply(index, cmd, data)
+        return None if reply is None else (index, cmd, reply)
+
+    def reply(self, index, cmd, data):
         if index == IDX_UPS:
             return self.ups(cmd)
         if index == IDX_SERVICE:
@@ -221,7 +227,8 @@ def main():
                 log('request: index %d command 0x%02X data %s' % (index, cmd, data.hex()))
                 reply = ups.answer(index, cmd, data)
                 if reply is not None:
-                    os.write(master, bytes([START, 3 + len(reply), index, cmd]) + reply + bytes([END]))
+                    index, cmd, payload = reply
+                    os.write(master, bytes([START, 3 + len(payload), index, cmd]) + payload + bytes([END]))
     finally:
         if os.path.islink(link) and os.readlink(link) == os.ttyname(slave):
             os.unlink(link)

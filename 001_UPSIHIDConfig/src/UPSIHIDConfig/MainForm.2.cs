@@ -93,6 +93,9 @@ namespace UPSIHIDConfig
         private void MainForm_Load(object sender, EventArgs e)
         {
             this.Controls_BindProperties();
+            // Subscribed before the device is asked for its information, so the firmware reply
+            // that answers the request below is not missed.
+            upsObjects.UpsiDataObj.DeviceInformation.PropertyChanged += VersionFW_PropertyChanged;
 
             // The device object must be initialised before the connect call below, which uses its
             // serial port.
@@ -122,8 +125,6 @@ namespace UPSIHIDConfig
 
             TimerSwitchTabDelay.Tick += new EventHandler(TimerSwitchTabDelay_Tick);
             TimerSwitchTabDelay.Interval = 500;
-
-            upsObjects.UpsiDataObj.DeviceInformation.PropertyChanged += VersionFW_PropertyChanged;
         }
 
 
