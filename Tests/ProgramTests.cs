@@ -51,7 +51,7 @@ namespace UpsTests
             app.Dispose();
         }
 
-        internal static void Click(RunningForm<MainForm> app, string button)
+        internal static void Click<T>(RunningForm<T> app, string button) where T : Form
         {
             app.Do(f => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.Control<Button>(button), new object[] { EventArgs.Empty }));
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -51,7 +52,14 @@ namespace UpsTests
             return (TField)typeof(T).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
-        public TControl Control<TControl>(string name) where TControl : Control => Field<TControl>(name);
+        /// <summary>
+        /// A control of the window by its field, or by its name where it has no field.
+        /// </summary>
+        public TControl Control<TControl>(string name) where TControl : Control
+        {
+            FieldInfo field = typeof(T).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return field != null ? (TControl)field.GetValue(form) : (TControl)form.Controls.Find(name, true).Single();
+        }
 
         public string Text(string name) => On(f => Control<Control>(name).Text);
 
