@@ -19,10 +19,9 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM52"))
             {
-                RunningForm<MainForm> app = Start("COM52");
-                Upsi_2406_1208 ups = app.Field<Upsi_2406_1208>("upsObjects");
-                try
+                WithProgram("COM52", app =>
                 {
+                    Upsi_2406_1208 ups = app.Field<Upsi_2406_1208>("upsObjects");
                     using (RunningForm<FormFirmwareUpdate> dialog = new RunningForm<FormFirmwareUpdate>(() => new FormFirmwareUpdate(ups)))
                     {
                         Assert.Equal("UPSI-2406", dialog.Text("labelProductName"));
@@ -31,11 +30,7 @@ namespace UpsTests
                         dialog.WaitText("labelUpsErrorString", "Jump to ISP (2)");
                         Assert.Equal(1, standIn.Count("error_code = 2"));
                     }
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -44,10 +39,9 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM53"))
             {
-                RunningForm<MainForm> app = Start("COM53");
-                Upsi_2406_1208 ups = app.Field<Upsi_2406_1208>("upsObjects");
-                try
+                WithProgram("COM53", app =>
                 {
+                    Upsi_2406_1208 ups = app.Field<Upsi_2406_1208>("upsObjects");
                     using (RunningForm<FormFirmwareUpdateProduction> dialog = new RunningForm<FormFirmwareUpdateProduction>(() => new FormFirmwareUpdateProduction(ups)))
                     {
                         Assert.Equal("HW-1.3", dialog.Text("textBoxHwVersion"));
@@ -61,11 +55,7 @@ namespace UpsTests
                         Assert.Equal("HW-2.1", app.Text("labelHwVersionValue"));
                         Assert.Equal(1, standIn.Count("state: serial = 'SN-2026-0042'"));
                     }
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -74,10 +64,9 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM54"))
             {
-                RunningForm<MainForm> app = Start("COM54");
-                Upsi_2406_1208 ups = app.Field<Upsi_2406_1208>("upsObjects");
-                try
+                WithProgram("COM54", app =>
                 {
+                    Upsi_2406_1208 ups = app.Field<Upsi_2406_1208>("upsObjects");
                     using (RunningForm<FormBatteryData> dialog = new RunningForm<FormBatteryData>(() => new FormBatteryData(ups, true)))
                     {
                         BatteryEEPromData record = (BatteryEEPromData)dialog.On(f => dialog.Control<PropertyGrid>("propertyGridRecord").SelectedObject);
@@ -92,22 +81,13 @@ namespace UpsTests
                         StandIn.Wait(() => standIn.Count("state: record") == 1, "the written record");
                         dialog.WaitText("labelStatus", "0");
                     }
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
 
-                app = Start("COM54");
-                try
+                WithProgram("COM54", app =>
                 {
                     app.WaitText("labelBatterySerialNumberValue", "BP-4711");
                     Assert.Equal("01:02:03", app.Text("labelBatteryOperatingTimeValue"));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
     }

@@ -33,6 +33,24 @@ namespace UpsTests
         }
 
         /// <summary>
+        /// Runs a job on the program's window started on the port, and ends the program after.
+        /// </summary>
+        internal static void WithProgram(string port, Action<RunningForm<MainForm>> job) => WithProgram(port, true, job);
+
+        internal static void WithProgram(string port, bool waitForLoad, Action<RunningForm<MainForm>> job)
+        {
+            RunningForm<MainForm> app = Start(port, waitForLoad);
+            try
+            {
+                job(app);
+            }
+            finally
+            {
+                Close(app);
+            }
+        }
+
+        /// <summary>
         /// Stops the timers and the polling and closes the port before the window, as ending the
         /// program does.
         /// </summary>
@@ -66,8 +84,7 @@ namespace UpsTests
         [Fact]
         public void StartsDisconnectedAndReconnectsWhenTheDeviceComes()
         {
-            RunningForm<MainForm> app = Start("COM41", false);
-            try
+            WithProgram("COM41", false, app =>
             {
                 app.WaitText("labelPortNameValue", "Disconnected!");
                 Assert.Equal(Color.Coral, app.On(f => app.Control<Label>("labelPortNameValue").ForeColor));
@@ -77,11 +94,7 @@ namespace UpsTests
                     app.WaitText("labelFeetDev", "UPSI-2406");
                     Assert.Equal(Color.DarkSlateGray, app.On(f => app.Control<Label>("labelPortNameValue").ForeColor));
                 }
-            }
-            finally
-            {
-                Close(app);
-            }
+            });
         }
 
         [Fact]
@@ -89,8 +102,7 @@ namespace UpsTests
         {
             using (new StandIn("COM42"))
             {
-                RunningForm<MainForm> app = Start("COM42", false);
-                try
+                WithProgram("COM42", false, app =>
                 {
                     app.WaitText("labelBatteryTemperatureValue", "25");
                     app.WaitText("lblInputVoltageValue", "24.00");
@@ -106,11 +118,7 @@ namespace UpsTests
                     LedBulb led = app.Control<LedBulb>("ledBulbStatus");
                     Assert.Equal(Color.LightGreen, app.On(f => led.Color));
                     Assert.True(app.On(f => led.On));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -123,8 +131,7 @@ namespace UpsTests
             string battery = runtimeUnit == "sec." ? "SUC-CAP" : "LFP-7Ah";
             using (new StandIn(port, $"--name {product} --fw {firmware} --battery {battery}"))
             {
-                RunningForm<MainForm> app = Start(port);
-                try
+                WithProgram(port, app =>
                 {
                     SelectTab(app, "tabPage_Info");
                     app.WaitText("lblFirmwareVersion", firmware);
@@ -138,11 +145,7 @@ namespace UpsTests
                     SelectTab(app, "tabPageInterface");
                     Assert.Equal(modbusPanels, app.On(f => app.Control<Panel>("panel_DeviceAddress").Visible));
                     app.WaitText("labelRuntimeFullUnit", runtimeUnit);
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -151,8 +154,7 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM46"))
             {
-                RunningForm<MainForm> app = Start("COM46");
-                try
+                WithProgram("COM46", app =>
                 {
                     app.WaitText("nupRestartDelayValue", "10");
                     Assert.False(app.On(f => app.Control<Button>("buttonSaveParameter").Visible));
@@ -162,22 +164,13 @@ namespace UpsTests
                     Assert.True(app.On(f => app.Control<Panel>("panelBatteryLowThreshold").Enabled));
                     Click(app, "buttonSaveParameter");
                     StandIn.Wait(() => standIn.Count("parameter 0x04 = 42") == 1 && standIn.Count("parameter 0x09 = 4") == 1, "the saved values");
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
 
-                app = Start("COM46");
-                try
+                WithProgram("COM46", app =>
                 {
                     app.WaitText("nupRestartDelayValue", "42");
                     Assert.Equal("Battery Low - NC", app.On(f => app.Control<ComboBox>("comboBoxRelayEvent").SelectedItem));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -186,8 +179,7 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM47"))
             {
-                RunningForm<MainForm> app = Start("COM47");
-                try
+                WithProgram("COM47", app =>
                 {
                     SelectTab(app, "tabPage_Shutdown");
                     app.WaitText("nupShutdownTimeValue", "60");
@@ -200,24 +192,15 @@ namespace UpsTests
                     StandIn.Wait(() => standIn.Count("parameter 0x0B = 10, enabled 1") == 1, "the saved values");
                     Assert.Equal(1, standIn.Count("parameter 0x07 = 30, enabled 0"));
                     Assert.Equal(1, standIn.Count("parameter 0x03 = 120, enabled 1"));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
 
-                app = Start("COM47");
-                try
+                WithProgram("COM47", app =>
                 {
                     SelectTab(app, "tabPage_Shutdown");
                     app.WaitText("nupShutdownTimeValue", "120");
                     Assert.True(app.On(f => app.Control<CheckBox>("chkPowerOffSocEnable").Checked));
                     Assert.False(app.On(f => app.Control<CheckBox>("chkShutdownSocEnable").Checked));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -226,8 +209,7 @@ namespace UpsTests
         {
             using (new StandIn("COM48"))
             {
-                RunningForm<MainForm> app = Start("COM48");
-                try
+                WithProgram("COM48", app =>
                 {
                     SelectTab(app, "tabPage_Batterie");
                     app.WaitText("labelBatteryNameValue", "LFP 12V 7Ah");
@@ -239,11 +221,7 @@ namespace UpsTests
                     Assert.Equal("25", app.Text("labelBatteryAverageTemperatureValue"));
                     Assert.Equal("3 Days, 01:02 ", app.Text("labelBatteryOperatingTimeValue"));
                     Assert.Equal("97", app.Text("labelBatterySohValue"));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -252,8 +230,7 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM49", "--name UPSI-2406R2 --fw 1.6 --module 2"))
             {
-                RunningForm<MainForm> app = Start("COM49");
-                try
+                WithProgram("COM49", app =>
                 {
                     SelectTab(app, "tabPageInterface");
                     app.WaitText("labelInterfaceInstalledModule", "RS-232 (Serial Port)");
@@ -264,11 +241,7 @@ namespace UpsTests
                     app.Do(f => app.Control<CheckBox>("checkBoxInterfaceUsbMbProtocolValue").Checked = true);
                     Click(app, "buttonSaveParameter");
                     StandIn.Wait(() => standIn.Count("parameter 0x0D = 4") == 1 && standIn.Count("parameter 0x0C = 0, enabled 1") == 1, "the saved values");
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -277,8 +250,7 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM50"))
             {
-                RunningForm<MainForm> app = Start("COM50");
-                try
+                WithProgram("COM50", app =>
                 {
                     app.Do(f => app.Control<NumericUpDown>("nupRestartDelayValue").Value = 33);
                     Click(app, "buttonSaveParameter");
@@ -287,11 +259,7 @@ namespace UpsTests
                     app.WaitText("nupRestartDelayValue", "10");
                     Assert.Equal(1, standIn.Count("parameters reset"));
                     Assert.False(app.On(f => app.Control<Button>("buttonSaveParameter").Visible));
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
 
@@ -300,8 +268,7 @@ namespace UpsTests
         {
             using (StandIn standIn = new StandIn("COM51"))
             {
-                RunningForm<MainForm> app = Start("COM51");
-                try
+                WithProgram("COM51", app =>
                 {
                     Click(app, "btn_SetOutput");
                     Click(app, "btn_SetBatteryPresent");
@@ -323,11 +290,7 @@ namespace UpsTests
                     Assert.Equal(Color.OrangeRed, app.On(f => led.Color));
                     Click(app, "btn_RestartSystem");
                     app.WaitText("lblStatusMessage", "Ready Cant Power Off (99)");
-                }
-                finally
-                {
-                    Close(app);
-                }
+                });
             }
         }
     }
