@@ -866,8 +866,8 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 				case UpsCmdDeviceIndex.Cmd_UpsParameter:
 					CommandRoundRobinDeviceIndex += 1;
 					break;
-				// The index is left at the end marker. The next CommandSendIntervall tick wraps it
-				// back to the start.
+				// The index is left at the end marker. After the interval's pause,
+				// RoundRobinIntervall_Elapsed wraps it back to the start.
 				case UpsCmdDeviceIndex.Cmd_EndOfList:
 					break;
 				default:

@@ -50,7 +50,8 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects.UpsParameter
         /// <summary>
         /// Parses consecutive fixed-size records, one per UpsParameterStruct, and then copies them
         /// into the named fields. Parsing stops after UPS_PARA_SIZE_OF_LIST records (17), and any
-        /// bytes beyond that are ignored. For example, with 10-byte records a 40-byte buffer fills slots 0 to 3.
+        /// bytes beyond that are ignored. For example, with 10-byte records a 40-byte buffer fills
+        /// slots 0 to 3.
         /// </summary>
         public void WriteBinaryListToStruct(byte[] data)
         {
