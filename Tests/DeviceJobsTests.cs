@@ -120,7 +120,7 @@ namespace UpsTests
                 ups.cmdHandler.SendUpsOutput_Cmd(false);
                 ups.cmdHandler.SendUpsCharger_Cmd(false);
                 StandIn.Wait(() => !service.UpsOutputEnable && !service.UpsLoaderEnable, "output and charger off");
-                Assert.Equal(1, standIn.Count("state: output = False"));
+                StandIn.Wait(() => standIn.Count("state: output = False") == 1, "state: output = False");
 
                 ups.cmdHandler.Send_FW_Flashing();
                 ups.cmdHandler.SendCmd_Prio_1();
@@ -191,7 +191,7 @@ namespace UpsTests
                 StandIn.Wait(() => standIn.Count("index 3 command 0x1E") == 2, "the next pass");
                 Thread.Sleep(1000);
                 Assert.Equal(2, standIn.Count("index 3 command 0x1E"));
-                Assert.Equal(2, standIn.Count("index 4 command 0x17"));
+                StandIn.Wait(() => standIn.Count("index 4 command 0x17") == 2, "index 4 command 0x17");
                 ups.cmdHandler.StopRoundRobin();
 
                 ups.cmdHandler.Send_GetCommandToUps(UpsCmdDeviceIndex.Cmd_LpcAdcIndex, (byte)UpsLpcAdcCommands.CMD_UPS_ADC_ANALOG_READ);

@@ -28,7 +28,7 @@ namespace UpsTests
                         Assert.Equal("2.5", dialog.Text("labelFirmwareVersion"));
                         Click(dialog, "buttonUpdateMode");
                         dialog.WaitText("labelUpsErrorString", "Jump to ISP (2)");
-                        Assert.Equal(1, standIn.Count("error_code = 2"));
+                        StandIn.Wait(() => standIn.Count("error_code = 2") == 1, "error_code = 2");
                     }
                 });
             }
@@ -53,7 +53,7 @@ namespace UpsTests
                         Click(dialog, "buttonWriteHwAndSn");
                         app.WaitText("labelSerialNumberValue", "SN-2026-0042");
                         Assert.Equal("HW-2.1", app.Text("labelHwVersionValue"));
-                        Assert.Equal(1, standIn.Count("state: serial = 'SN-2026-0042'"));
+                        StandIn.Wait(() => standIn.Count("state: serial = 'SN-2026-0042'") == 1, "state: serial = 'SN-2026-0042'");
                     }
                 });
             }

@@ -190,8 +190,8 @@ namespace UpsTests
                     Assert.True(app.On(f => app.Control<Button>("buttonSaveParameter").Visible));
                     Click(app, "buttonSaveParameter");
                     StandIn.Wait(() => standIn.Count("parameter 0x0B = 10, enabled 1") == 1, "the saved values");
-                    Assert.Equal(1, standIn.Count("parameter 0x07 = 30, enabled 0"));
-                    Assert.Equal(1, standIn.Count("parameter 0x03 = 120, enabled 1"));
+                    StandIn.Wait(() => standIn.Count("parameter 0x07 = 30, enabled 0") == 1, "parameter 0x07 = 30, enabled 0");
+                    StandIn.Wait(() => standIn.Count("parameter 0x03 = 120, enabled 1") == 1, "parameter 0x03 = 120, enabled 1");
                 });
 
                 WithProgram("COM47", app =>
@@ -257,7 +257,7 @@ namespace UpsTests
                     StandIn.Wait(() => standIn.Count("parameter 0x04 = 33") == 1, "the saved value");
                     Click(app, "btnResetParameter");
                     app.WaitText("nupRestartDelayValue", "10");
-                    Assert.Equal(1, standIn.Count("parameters reset"));
+                    StandIn.Wait(() => standIn.Count("parameters reset") == 1, "parameters reset");
                     Assert.False(app.On(f => app.Control<Button>("buttonSaveParameter").Visible));
                 });
             }
