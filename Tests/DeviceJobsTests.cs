@@ -129,8 +129,7 @@ namespace UpsTests
 
                 ups.cmdHandler.Send_WriteHwAndSn("HW-2.0", "SN-NEW-42");
                 ups.cmdHandler.Send_GetDeviceInformations();
-                StandIn.Wait(() => info.SerialNumber == "SN-NEW-42", "the new serial number");
-                Assert.Equal("HW-2.0", info.HwVersion);
+                StandIn.Wait(() => info.SerialNumber == "SN-NEW-42" && info.HwVersion == "HW-2.0", "the new HW version and serial number");
             }
         }
 

@@ -52,7 +52,7 @@ namespace UpsTests
                         });
                         Click(dialog, "buttonWriteHwAndSn");
                         app.WaitText("labelSerialNumberValue", "SN-2026-0042");
-                        Assert.Equal("HW-2.1", app.Text("labelHwVersionValue"));
+                        app.WaitText("labelHwVersionValue", "HW-2.1");
                         StandIn.Wait(() => standIn.Count("state: serial = 'SN-2026-0042'") == 1, "state: serial = 'SN-2026-0042'");
                     }
                 });

@@ -87,6 +87,7 @@ namespace RJCP.IO.Ports
     {
         private readonly Queue<byte> rxBuffer = new Queue<byte>();
         private readonly object eventLock = new object();
+        private int eventQueued;
         private FileStream stream;
         private Thread reader;
 
@@ -286,7 +287,11 @@ namespace RJCP.IO.Ports
                         }
                         Monitor.PulseAll(rxBuffer);
                     }
-                    ThreadPool.QueueUserWorkItem(_ => RaiseDataReceived());
+                    // One event at a time is queued; it handles all bytes there by then.
+                    if (Interlocked.Exchange(ref eventQueued, 1) == 0)
+                    {
+                        ThreadPool.QueueUserWorkItem(_ => RaiseDataReceived());
+                    }
                 }
             }
             catch (Exception)
@@ -305,6 +310,7 @@ namespace RJCP.IO.Ports
         {
             lock (eventLock)
             {
+                Interlocked.Exchange(ref eventQueued, 0);
                 if (BytesToRead > 0)
                 {
                     DataReceived?.Invoke(this, new SerialDataReceivedEventArgs(SerialData.Chars));

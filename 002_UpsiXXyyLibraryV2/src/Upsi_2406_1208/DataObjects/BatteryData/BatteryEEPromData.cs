@@ -66,7 +66,9 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.DataObjects
         public void Load(T record)
         {
             data = record;
-            foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(this))
+            // Reflection, not TypeDescriptor: this runs on the port's thread, and TypeDescriptor
+            // is for the window's thread, whose bindings use it at the same time.
+            foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
             {
                 OnPropertyChanged(property.Name);
             }
