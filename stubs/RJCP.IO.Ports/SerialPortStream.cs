@@ -88,7 +88,12 @@ namespace RJCP.IO.Ports
         private readonly Queue<byte> rxBuffer = new Queue<byte>();
         private readonly object eventLock = new object();
         private int eventQueued;
+        /// <summary>
+        /// The port is opened twice, for reading and for writing, so the reader thread and a
+        /// writer never share one stream's state.
+        /// </summary>
         private FileStream stream;
+        private FileStream writer;
         private Thread reader;
 
         public SerialPortStream()
@@ -169,7 +174,8 @@ namespace RJCP.IO.Ports
             {
                 throw new InvalidOperationException("No port name is set");
             }
-            FileStream opened = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            FileStream opened = new FileStream(PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            writer = new FileStream(PortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             DiscardInBuffer();
             stream = opened;
             reader = new Thread(() => ReadLoop(opened)) { IsBackground = true, Name = "SerialPortStream " + PortName };
@@ -187,6 +193,7 @@ namespace RJCP.IO.Ports
                 reader.Join(1000);
             }
             closing?.Dispose();
+            writer?.Dispose();
         }
 
         public void Dispose() => Close();
@@ -245,8 +252,8 @@ namespace RJCP.IO.Ports
 
         public void Write(byte[] buffer, int offset, int count)
         {
-            FileStream current = stream;
-            if (current == null)
+            FileStream current = writer;
+            if (stream == null || current == null)
             {
                 throw new InvalidOperationException("The port is closed");
             }
@@ -301,6 +308,7 @@ namespace RJCP.IO.Ports
                 {
                     stream = null;
                     own.Dispose();
+                    writer?.Dispose();
                     ErrorReceived?.Invoke(this, new SerialErrorReceivedEventArgs(SerialError.Frame));
                 }
             }
