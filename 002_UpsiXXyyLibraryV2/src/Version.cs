@@ -25,7 +25,5 @@ namespace UpsiXXyyLibraryV2
             int.TryParse(new string(text.Where(char.IsDigit).ToArray()), out int value);
             return value;
         }
-
-        public override string ToString() => Major + "." + Minor;
     }
 }

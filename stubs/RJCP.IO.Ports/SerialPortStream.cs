@@ -83,7 +83,7 @@ namespace RJCP.IO.Ports
     /// into a buffer; DataReceived is raised on the thread pool, one handler call at a time, so a
     /// handler may wait for further bytes while the reader goes on filling the buffer.
     /// </summary>
-    public class SerialPortStream : IDisposable
+    public class SerialPortStream
     {
         private readonly Queue<byte> rxBuffer = new Queue<byte>();
         private readonly object eventLock = new object();
@@ -195,8 +195,6 @@ namespace RJCP.IO.Ports
             closing?.Dispose();
             writer?.Dispose();
         }
-
-        public void Dispose() => Close();
 
         public void DiscardInBuffer()
         {
