@@ -185,7 +185,9 @@ namespace UpsTests
                 Thread.Sleep(1000);
                 Assert.Equal(1, standIn.Count("index 3 command 0x1E"));
 
+                // A second start while running adds nothing.
                 ups.cmdHandler.StopRoundRobin();
+                ups.cmdHandler.StartRoundRobin(2000);
                 ups.cmdHandler.StartRoundRobin(2000);
                 StandIn.Wait(() => standIn.Count("index 3 command 0x1E") == 2, "the next pass");
                 Thread.Sleep(1000);
@@ -205,6 +207,9 @@ namespace UpsTests
             using (StandIn standIn = new StandIn("COM37"))
             {
                 ups = Connect(standIn);
+                // Nothing to read within the timeout leaves the port open.
+                Assert.Equal(0, ups.SerialPort.getByte());
+                Assert.True(ups.SerialPort.IsOpen);
             }
             StandIn.Wait(() => !ups.SerialPort.IsOpen, "the port to close");
             ups.ConnectVcom("COM37");

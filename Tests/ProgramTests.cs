@@ -93,6 +93,13 @@ namespace UpsTests
                     app.WaitText("labelPortNameValue", "COM41");
                     app.WaitText("labelFeetDev", "UPSI-2406");
                     Assert.Equal(Color.DarkSlateGray, app.On(f => app.Control<Label>("labelPortNameValue").ForeColor));
+                    app.WaitText("comboBoxRelayEvent", "Power Fail - NC");
+                }
+                // Another model's relay list still shows the device's relay event.
+                using (new StandIn("COM41", "--name UPSI-1208R2 --fw 1.6"))
+                {
+                    app.WaitText("labelFeetFw", "1.6");
+                    app.WaitText("comboBoxRelayEvent", "Power Fail - NC");
                 }
             });
         }

@@ -856,6 +856,8 @@ namespace UPSIHIDConfig
                 this.tableLayoutUpsStatus.Visible = true;
                 this.chkPowerOffSocEnable.Visible = true;
             }
+            // Clearing the list cleared the selection, so the device's relay event is shown again.
+            this.comboBoxRelayEvent.DataBindings[nameof(ComboBox.SelectedIndex)].ReadValue();
         }
 
         /// <summary>

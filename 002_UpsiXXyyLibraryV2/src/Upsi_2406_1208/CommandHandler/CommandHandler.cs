@@ -25,6 +25,11 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 		private BinaryProtocol comPortTransferHandler;
 		private System.Timers.Timer RoundRobinIntervall;
 		public bool IsRoundRobinStarted = false;
+		/// <summary>
+		/// Taken while a timer callback restarts a timer and while StopRoundRobin clears the
+		/// started flag, so no callback restarts a timer after a stop.
+		/// </summary>
+		private readonly object roundRobinLock = new object();
 		private UpsCmdDeviceIndex CommandRoundRobinDeviceIndex;
 		/// <summary>
 		/// 4 ms pacing timer for the device round robin. Each tick sends one request frame.
@@ -663,6 +668,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			RoundRobinIntervall.Elapsed += RoundRobinIntervall_Elapsed;
 
 			CommandRoundRobinDeviceIndex = UpsCmdDeviceIndex.Cmd_StartOfList;
+			IsRoundRobinStarted = true;
 			commandSendIntervall.Start();
 		}
 
@@ -698,11 +704,16 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			// a different value.
 			RoundRobinIntervall.Interval = interval;
 			RoundRobinIntervall.Elapsed += Timer_Elapsed_SendCmd_Prio_1;
+			IsRoundRobinStarted = true;
 			RoundRobinIntervall.Start();
 		}
 
 		public void StopRoundRobin()
 		{
+			lock (roundRobinLock)
+			{
+				IsRoundRobinStarted = false;
+			}
 			commandSendIntervall.Stop();
 			if (RoundRobinIntervall != null)
 			{
@@ -732,10 +743,24 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			DoRoundRobin();
 			if (CommandRoundRobinDeviceIndex == UpsCmdDeviceIndex.Cmd_EndOfList)
 			{
-				RoundRobinIntervall.Start();
+				StartIfRunning(RoundRobinIntervall);
 				return;
 			}
-			timer.Start();
+			StartIfRunning(timer);
+		}
+
+		/// <summary>
+		/// Restarts a round robin timer unless StopRoundRobin has run since the start.
+		/// </summary>
+		private void StartIfRunning(Timer timer)
+		{
+			lock (roundRobinLock)
+			{
+				if (IsRoundRobinStarted)
+				{
+					timer.Start();
+				}
+			}
 		}
 
 		private void RoundRobinIntervall_Elapsed(object sender, ElapsedEventArgs e)
@@ -745,7 +770,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			if (CommandRoundRobinDeviceIndex == UpsCmdDeviceIndex.Cmd_EndOfList)
 			{
 				CommandRoundRobinDeviceIndex = UpsCmdDeviceIndex.Cmd_StartOfList;
-				commandSendIntervall.Start();
+				StartIfRunning(commandSendIntervall);
 				return;
 			}
 		}
@@ -760,7 +785,7 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.CommandHandler
 			Timer timer = (Timer)sender;
 			timer.Stop();
 			SendCmd_Prio_1();
-			timer.Start();
+			StartIfRunning(timer);
 		}
 
 		/// <summary>

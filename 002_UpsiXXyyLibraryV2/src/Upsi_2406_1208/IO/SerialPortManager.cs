@@ -72,14 +72,18 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.IO
         public void FlushTxBuffer() => serialPortStream.DiscardOutBuffer();
 
         /// <summary>
-        /// Any read error, including a timeout, closes the port and returns 0. That 0 looks the
-        /// same as a received zero byte, so callers should check IsOpen.
+        /// A timeout returns 0 and leaves the port open; any other read error closes the port and
+        /// returns 0. That 0 looks the same as a received zero byte, so callers should check IsOpen.
         /// </summary>
         public byte getByte()
         {
             try
             {
                 return (byte)serialPortStream.ReadByte();
+            }
+            catch (TimeoutException)
+            {
+                return 0;
             }
             catch (Exception)
             {
@@ -89,8 +93,8 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.IO
         }
 
         /// <summary>
-        /// On failure data is null and the return is 0. On success the return can be less than
-        /// length, and only that many bytes of data are valid.
+        /// On failure data is null and the return is 0; only a timeout leaves the port open. On
+        /// success the return can be less than length, and only that many bytes of data are valid.
         /// </summary>
         public int getBytes(out byte[] data, int length)
         {
@@ -98,6 +102,11 @@ namespace UpsiXXyyLibraryV2.Upsi_2406_1208.IO
             {
                 data = new byte[length];
                 return serialPortStream.Read(data, 0, length);
+            }
+            catch (TimeoutException)
+            {
+                data = null;
+                return 0;
             }
             catch (Exception)
             {
