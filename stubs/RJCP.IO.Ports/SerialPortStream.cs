@@ -87,6 +87,7 @@ namespace RJCP.IO.Ports
     {
         private readonly Queue<byte> rxBuffer = new Queue<byte>();
         private readonly object eventLock = new object();
+        private readonly object closeLock = new object();
         private int eventQueued;
         /// <summary>
         /// The port is opened twice, for reading and for writing, so the reader thread and a
@@ -184,16 +185,27 @@ namespace RJCP.IO.Ports
 
         public void Close()
         {
-            FileStream closing = stream;
-            stream = null;
+            FileStream closing = Interlocked.Exchange(ref stream, null);
             if (closing != null && reader != Thread.CurrentThread)
             {
                 // The reader polls with a short timeout and ends once the stream is no longer the
                 // open one, so it never reads from a closed handle.
                 reader.Join(1000);
             }
-            closing?.Dispose();
-            writer?.Dispose();
+            Release(closing);
+        }
+
+        /// <summary>
+        /// Disposes the streams one caller at a time: the reader thread after a hang-up and a
+        /// closing caller can get here together, and two disposals of one handle at once fail.
+        /// </summary>
+        private void Release(FileStream own)
+        {
+            lock (closeLock)
+            {
+                own?.Dispose();
+                writer?.Dispose();
+            }
         }
 
         public void DiscardInBuffer()
@@ -302,11 +314,9 @@ namespace RJCP.IO.Ports
             catch (Exception)
             {
                 // The far end is gone: the port closes, as a removed USB port does.
-                if (stream == own)
+                if (Interlocked.CompareExchange(ref stream, null, own) == own)
                 {
-                    stream = null;
-                    own.Dispose();
-                    writer?.Dispose();
+                    Release(own);
                     ErrorReceived?.Invoke(this, new SerialErrorReceivedEventArgs(SerialError.Frame));
                 }
             }
