@@ -80,15 +80,13 @@ namespace RJCP.IO.Ports
 
     /// <summary>
     /// A serial port opened as a file. A background thread polls it and moves the received bytes
-    /// into a buffer; DataReceived is raised on the thread pool, one handler call at a time, so a
-    /// handler may wait for further bytes while the reader goes on filling the buffer.
+    /// into a buffer; DataReceived is raised on a second thread of the port, one handler call at a
+    /// time, so a handler may wait for further bytes while the reader goes on filling the buffer.
     /// </summary>
     public class SerialPortStream
     {
         private readonly Queue<byte> rxBuffer = new Queue<byte>();
-        private readonly object eventLock = new object();
         private readonly object closeLock = new object();
-        private int eventQueued;
         /// <summary>
         /// The port is opened twice, for reading and for writing, so the reader thread and a
         /// writer never share one stream's state.
@@ -179,8 +177,10 @@ namespace RJCP.IO.Ports
             writer = new FileStream(PortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             DiscardInBuffer();
             stream = opened;
-            reader = new Thread(() => ReadLoop(opened)) { IsBackground = true, Name = "SerialPortStream " + PortName };
+            AutoResetEvent dataArrived = new AutoResetEvent(false);
+            reader = new Thread(() => ReadLoop(opened, dataArrived)) { IsBackground = true, Name = "SerialPortStream " + PortName };
             reader.Start();
+            new Thread(() => EventLoop(opened, dataArrived)) { IsBackground = true, Name = "SerialPortStream events " + PortName }.Start();
         }
 
         public void Close()
@@ -274,7 +274,7 @@ namespace RJCP.IO.Ports
             }
         }
 
-        private void ReadLoop(FileStream own)
+        private void ReadLoop(FileStream own, AutoResetEvent dataArrived)
         {
             byte[] chunk = new byte[256];
             PollFd poll = new PollFd { fd = own.SafeFileHandle.DangerousGetHandle().ToInt32(), events = PollIn };
@@ -304,11 +304,7 @@ namespace RJCP.IO.Ports
                         }
                         Monitor.PulseAll(rxBuffer);
                     }
-                    // One event at a time is queued; it handles all bytes there by then.
-                    if (Interlocked.Exchange(ref eventQueued, 1) == 0)
-                    {
-                        ThreadPool.QueueUserWorkItem(_ => RaiseDataReceived());
-                    }
+                    dataArrived.Set();
                 }
             }
             catch (Exception)
@@ -322,12 +318,15 @@ namespace RJCP.IO.Ports
             }
         }
 
-        private void RaiseDataReceived()
+        /// <summary>
+        /// Raises DataReceived while the stream is the open one; each call handles all bytes there
+        /// by then, and bytes that arrive during a call raise the next one.
+        /// </summary>
+        private void EventLoop(FileStream own, AutoResetEvent dataArrived)
         {
-            lock (eventLock)
+            while (stream == own)
             {
-                Interlocked.Exchange(ref eventQueued, 0);
-                if (BytesToRead > 0)
+                if (dataArrived.WaitOne(100) && BytesToRead > 0)
                 {
                     DataReceived?.Invoke(this, new SerialDataReceivedEventArgs(SerialData.Chars));
                 }
