@@ -145,7 +145,7 @@ namespace UpsTests
                     Assert.Equal(product, app.Text("labelDeviceNameValue"));
                     Assert.Equal("SN-000123", app.Text("labelSerialNumberValue"));
                     Assert.Equal("HW-1.3", app.Text("labelHwVersionValue"));
-                    Assert.Equal("38 °C", app.Text("labelCpuCoreValue"));
+                    app.WaitText("labelCpuCoreValue", "38 °C");
                     Assert.Equal(firmware, app.Text("labelFeetFw"));
                     Assert.Equal(converterTemperature, app.On(f => app.Control<Panel>("panel_ConverterTemperature").Visible));
                     Assert.Equal(relayEvents, app.On(f => app.Control<ComboBox>("comboBoxRelayEvent").Items.Count));
